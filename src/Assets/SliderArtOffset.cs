@@ -112,7 +112,7 @@ public class SliderArtOffset : MonoBehaviour
 
         // Checks if the bgmSlider's value and sfxSlider value's gap is within the percentageoffset
 
-        if (Mathf.Abs(bgmValue - sfxValue) == percentageOffset)
+        if (Mathf.Abs(bgmValue - sfxValue) <= percentageOffset)
 
             {
 
