@@ -66,7 +66,7 @@ public class MousyInter : MonoBehaviour
 
         m_CurrentClipInfo = animatorToPause.GetCurrentAnimatorClipInfo(0);
 
-        m_ClipName = m_CurrentClipInfo[0].clip.name;
+        m_ClipName = m_CurrentClipInfo.Length > 0 ? m_CurrentClipInfo[0].clip.name : null;
 
 
 

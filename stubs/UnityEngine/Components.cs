@@ -36,7 +36,8 @@ namespace UnityEngine
 
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
         {
-            return new[] { new AnimatorClipInfo { clip = new AnimationClip { name = clip } } };
+            // A disabled animator plays nothing, so it has no clip to give.
+            return enabled ? new[] { new AnimatorClipInfo { clip = new AnimationClip { name = clip } } } : new AnimatorClipInfo[0];
         }
     }
 
