@@ -54,7 +54,7 @@ public class SliderArtOffset : MonoBehaviour
 
     [Header("Latency Record")]
 
-    float elaspedTime;
+    float elapsedTime;
 
 
 
@@ -188,9 +188,9 @@ public class SliderArtOffset : MonoBehaviour
 
 
 
-        elaspedTime += (1f * Time.deltaTime);
+        elapsedTime += Time.deltaTime;
 
-        if (elaspedTime > 0.25)
+        if (elapsedTime > 0.25)
 
         {
 
@@ -204,7 +204,7 @@ public class SliderArtOffset : MonoBehaviour
 
 
 
-            elaspedTime = 0f;
+            elapsedTime = 0f;
 
 
 
